@@ -1063,6 +1063,7 @@ namespace jalrotra
             StartPosition = FormStartPosition.CenterScreen;
             Text = "VELLEVIO Companion";
             Load += MainWindow_Load;
+            FormClosing += MainWindow_FormClosing;
             topMenuStrip.ResumeLayout(false);
             topMenuStrip.PerformLayout();
             imageCleanupOperationsTabControl.ResumeLayout(false);

@@ -6,7 +6,6 @@ using NTwain;
 using NTwain.Data;
 using Syncfusion.Licensing;
 using Syncfusion.Pdf;
-using Syncfusion.Pdf.Grid;
 using Syncfusion.Pdf.Interactive;
 using Syncfusion.Pdf.Parsing;
 using Syncfusion.PdfToImageConverter;

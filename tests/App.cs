@@ -1,0 +1,189 @@
+using System.Collections.Concurrent;
+using System.ComponentModel;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using WebSocketSharp;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace jalrotra.Tests
+{
+    /// <summary>
+    /// Runs the program as its entry point does, on a UI thread of its own, and drives its window.
+    /// </summary>
+    sealed class App : IDisposable
+    {
+        public const int PORT = 8181;
+        private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
+
+        private static readonly BlockingCollection<Action> UiWork = new();
+        private readonly ManualResetEventSlim _ended = new();
+
+        public MainWindow Window { get; private set; }
+
+        /// <summary>
+        /// Every window runs on one UI thread, as in the program: Mono's Windows Forms synchronization context
+        /// posts to the thread that first used it.
+        /// </summary>
+        static App()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (var work in UiWork.GetConsumingEnumerable())
+                {
+                    work();
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public App()
+        {
+            var main = typeof(MainWindow).Assembly.GetType("jalrotra.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            UiWork.Add(() =>
+            {
+                try
+                {
+                    main.Invoke(null, null);
+                }
+                finally
+                {
+                    _ended.Set();
+                }
+            });
+            WaitUntil(() => (Window = Application.OpenForms.OfType<MainWindow>().FirstOrDefault()) != null && Window.IsHandleCreated);
+            WaitUntil(() => Ui(() => Window.Visible) && PortInUse());
+        }
+
+        public static bool PortInUse()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, PORT);
+            try
+            {
+                listener.Start();
+                listener.Stop();
+                return false;
+            }
+            catch (SocketException)
+            {
+                return true;
+            }
+        }
+
+        public static void WaitUntil(Func<bool> condition)
+        {
+            var deadline = DateTime.UtcNow + Timeout;
+            while (!condition())
+            {
+                Assert.True(DateTime.UtcNow < deadline, "timed out");
+                Thread.Sleep(50);
+            }
+        }
+
+        public T Ui<T>(Func<T> function) => (T)Window.Invoke(function);
+
+        public T Get<T>(string name) where T : Component
+        {
+            return Ui(() => (T)(Window.Controls.Find(name, true).FirstOrDefault() as Component
+                ?? Window.Controls.OfType<ToolStrip>().SelectMany(strip => Items(strip.Items)).Single(item => item.Name == name)));
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            return items.Cast<ToolStripItem>().SelectMany(item => new[] { item }.Concat(item is ToolStripMenuItem menu ? Items(menu.DropDownItems) : []));
+        }
+
+        public string Text(string name) => Ui(() => Get<Control>(name).Text);
+
+        public bool Enabled(string name) => Ui(() => Get<Control>(name).Enabled);
+
+        /// <summary>
+        /// Clicks a button or menu item without waiting, since the click may open a modal message box.
+        /// </summary>
+        public void Click(string name)
+        {
+            var component = Get<Component>(name);
+            Window.BeginInvoke(new Action(() =>
+            {
+                if (component is Button button)
+                {
+                    button.PerformClick();
+                }
+                else
+                {
+                    ((ToolStripItem)component).PerformClick();
+                }
+            }));
+        }
+
+        /// <summary>
+        /// Waits for the message box with this title, closes it and returns its message.
+        /// </summary>
+        public string Dialog(string title)
+        {
+            Form dialog = null;
+            WaitUntil(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != Window && form.Text == title))) != null);
+            var message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog);
+            Window.BeginInvoke(new Action(() => dialog.DialogResult = DialogResult.OK));
+            WaitUntil(() => Ui(() => !Application.OpenForms.Cast<Form>().Contains(dialog)));
+            return (string)message;
+        }
+
+        public void Dispose()
+        {
+            if (!_ended.IsSet)
+            {
+                Window.BeginInvoke(new Action(Window.Close));
+                Assert.True(_ended.Wait(Timeout), "the window did not close");
+            }
+        }
+    }
+
+    /// <summary>
+    /// Talks to the program over the web socket, as the web application does.
+    /// </summary>
+    sealed class WebClient : IDisposable
+    {
+        private readonly WebSocket _socket = new($"ws://127.0.0.1:{App.PORT}");
+        private readonly BlockingCollection<string> _replies = new();
+        private readonly ManualResetEventSlim _closed = new();
+
+        public WebClient()
+        {
+            _socket.Log.Output = (data, file) => { };
+            _socket.OnMessage += (sender, e) => _replies.Add(e.Data);
+            _socket.OnClose += (sender, e) => _closed.Set();
+            _socket.Connect();
+        }
+
+        public static object Message(byte[] pdf, int pageIndex, string mode, string automaticOperation = null)
+        {
+            var message = new JObject { ["pdfBase64"] = Convert.ToBase64String(pdf), ["pageIndex"] = pageIndex, ["operationMode"] = mode };
+            if (automaticOperation != null)
+            {
+                message["automaticOperation"] = automaticOperation;
+            }
+            return message;
+        }
+
+        public void Send(object message) => _socket.Send(message as string ?? JsonConvert.SerializeObject(message));
+
+        public JObject Reply()
+        {
+            Assert.True(_replies.TryTake(out var reply, TimeSpan.FromSeconds(120)), "no reply");
+            return JObject.Parse(reply);
+        }
+
+        public bool Closed() => _closed.Wait(TimeSpan.FromSeconds(30));
+
+        public void Close() => _socket.Close();
+
+        public void Dispose() => ((IDisposable)_socket).Dispose();
+    }
+}
