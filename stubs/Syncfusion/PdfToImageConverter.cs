@@ -14,6 +14,11 @@ namespace Syncfusion.PdfToImageConverter
 
         private byte[] _pdf;
 
+        static PdfToImageConverter()
+        {
+            MagickNativeLoader.Load();
+        }
+
         public void Load(Stream file)
         {
             using var memory = new MemoryStream();
