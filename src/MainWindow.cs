@@ -934,6 +934,7 @@ namespace jalrotra
             }
 
             _scannedPages.RemoveAt(currentIndex);
+            UpdateScanPreview();
             UpdateScanPreviewButtonStates();
         }
 

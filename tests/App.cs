@@ -58,7 +58,22 @@ namespace jalrotra.Tests
                 }
             });
             WaitUntil(() => (Window = Application.OpenForms.OfType<MainWindow>().FirstOrDefault()) != null && Window.IsHandleCreated);
-            WaitUntil(() => Ui(() => Window.Visible) && PortInUse());
+            WaitUntil(() => Shown() && PortInUse());
+        }
+
+        /// <summary>
+        /// Whether the window is shown; Mono may create its handle again while showing it.
+        /// </summary>
+        private bool Shown()
+        {
+            try
+            {
+                return Ui(() => Window.Visible);
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
+            }
         }
 
         public static bool PortInUse()
@@ -137,10 +152,16 @@ namespace jalrotra.Tests
 
         public void Dispose()
         {
-            if (!_ended.IsSet)
+            // A close that comes while a message box's loop is ending can be lost: ask again until the window ends.
+            var deadline = DateTime.UtcNow + Timeout;
+            while (!_ended.IsSet)
             {
-                Window.BeginInvoke(new Action(Window.Close));
-                Assert.True(_ended.Wait(Timeout), "the window did not close");
+                Assert.True(DateTime.UtcNow < deadline, "the window did not close");
+                if (Window.IsHandleCreated)
+                {
+                    Window.BeginInvoke(new Action(Window.Close));
+                }
+                _ended.Wait(TimeSpan.FromSeconds(2));
             }
         }
     }
