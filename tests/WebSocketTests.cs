@@ -9,8 +9,6 @@ namespace jalrotra.Tests
     /// </summary>
     public class WebSocketTests
     {
-        private static readonly byte[] Pdf = TestPdf.Create(1);
-
         [Fact]
         public void StartOpensTheWindowListeningAndLabelled()
         {

@@ -154,8 +154,6 @@ namespace NTwain
     {
         private readonly TwainSession _session;
 
-        public string Name => "Stand-in scanner";
-
         public bool IsOpen { get; private set; }
 
         internal DataSource(TwainSession session)
