@@ -1035,6 +1035,7 @@ namespace jalrotra
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
+            Font = new Font("Segoe UI", 9F);
             ClientSize = new Size(1008, 605);
             Controls.Add(bottomStatusStrip);
             Controls.Add(previewAfterPictureBox);

@@ -675,7 +675,8 @@ namespace jalrotra
                 {
                     using (var image = Image.FromStream(stream))
                     {
-                        _scannedPages.Add(new ScannedPage((Image)image.Clone(), 0));
+                        // A 32-bit copy: Mono's libgdiplus crashes rotating a shown 24-bit image
+                        _scannedPages.Add(new ScannedPage(new Bitmap(image), 0));
                         return;
                     }
                 }
@@ -686,7 +687,8 @@ namespace jalrotra
             {
                 using (var image = System.Drawing.Image.FromFile(e.FileDataPath))
                 {
-                    _scannedPages.Add(new ScannedPage((Image)image.Clone(), 0));
+                    // A 32-bit copy: Mono's libgdiplus crashes rotating a shown 24-bit image
+                    _scannedPages.Add(new ScannedPage(new Bitmap(image), 0));
                 }
                 File.Delete(e.FileDataPath);
             }

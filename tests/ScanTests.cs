@@ -17,7 +17,8 @@ namespace jalrotra.Tests
         private static readonly Size[] ScanSizes = [new(200, 300), new(300, 150), new(250, 250)];
 
         /// <summary>
-        /// Points the stand-in scanner at a new folder holding the given scans, named in order.
+        /// Points the stand-in scanner at a new folder holding the given scans, named in order: 24-bit JPEGs, as a
+        /// scanner gives.
         /// </summary>
         private static void LoadScanner(params Size[] sizes)
         {
@@ -25,8 +26,8 @@ namespace jalrotra.Tests
             Directory.CreateDirectory(folder);
             for (int i = 0; i < sizes.Length; i++)
             {
-                using var bitmap = new Bitmap(sizes[i].Width, sizes[i].Height);
-                bitmap.Save(Path.Combine(folder, $"scan{i}.png"), ImageFormat.Png);
+                using var bitmap = new Bitmap(sizes[i].Width, sizes[i].Height, PixelFormat.Format24bppRgb);
+                bitmap.Save(Path.Combine(folder, $"scan{i}.jpg"), ImageFormat.Jpeg);
             }
             Environment.SetEnvironmentVariable(TwainSession.ScannerFolderVariable, folder);
         }
