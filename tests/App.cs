@@ -19,10 +19,13 @@ namespace jalrotra.Tests
     sealed class App : IDisposable
     {
         public const int PORT = 8181;
-        private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
+        private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(120);
 
         private static readonly BlockingCollection<Action> UiWork = new();
+        private static readonly Thread UiThread;
+        private static readonly HashSet<Form> Ended = new();
         private readonly ManualResetEventSlim _ended = new();
+        private SynchronizationContext _context;
 
         public MainWindow Window { get; private set; }
 
@@ -32,15 +35,25 @@ namespace jalrotra.Tests
         /// </summary>
         static App()
         {
-            var thread = new Thread(() =>
+            UiThread = new Thread(() =>
             {
                 foreach (var work in UiWork.GetConsumingEnumerable())
                 {
-                    work();
+                    try
+                    {
+                        work();
+                    }
+                    catch (ThreadAbortException)
+                    {
+                        // End() stopped a window that did not end: take the next one.
+                        Thread.ResetAbort();
+                    }
                 }
             }) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
+            UiThread.SetApartmentState(ApartmentState.STA);
+            UiThread.Start();
+            // Mono's unload of the tests' domain does not end a thread that End() aborted: the run would never finish.
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => UiWork.CompleteAdding();
         }
 
         public App()
@@ -57,8 +70,17 @@ namespace jalrotra.Tests
                     _ended.Set();
                 }
             });
-            WaitUntil(() => (Window = Application.OpenForms.OfType<MainWindow>().FirstOrDefault()) != null && Window.IsHandleCreated);
-            WaitUntil(() => Shown() && PortInUse());
+            try
+            {
+                WaitUntil(() => (Window = Application.OpenForms.OfType<MainWindow>().FirstOrDefault(window => !Ended.Contains(window))) != null && Window.IsHandleCreated);
+                WaitUntil(() => Shown() && PortInUse());
+                _context = Ui(() => SynchronizationContext.Current);
+            }
+            catch
+            {
+                End();
+                throw;
+            }
         }
 
         /// <summary>
@@ -101,7 +123,19 @@ namespace jalrotra.Tests
             }
         }
 
-        public T Ui<T>(Func<T> function) => (T)Window.Invoke(function);
+        /// <summary>
+        /// Runs the function on the UI thread and returns its result; fails if the window does not answer.
+        /// </summary>
+        public T Ui<T>(Func<T> function)
+        {
+            if (!Window.InvokeRequired)
+            {
+                return function();
+            }
+            var result = Window.BeginInvoke(function);
+            Assert.True(result.AsyncWaitHandle.WaitOne(Timeout), "the window did not answer");
+            return (T)Window.EndInvoke(result);
+        }
 
         public T Get<T>(string name) where T : Component
         {
@@ -138,31 +172,72 @@ namespace jalrotra.Tests
         }
 
         /// <summary>
-        /// Waits for the message box with this title, closes it and returns its message.
+        /// Waits for the message box with this title, closes it and returns its message once its loop has ended: Mono
+        /// drops the box from the open forms when its result is set, but its loop runs on until its next message. A
+        /// window closed before that is destroyed while the box's loop is current, so Mono posts no quit message and
+        /// the window's Main never returns.
         /// </summary>
         public string Dialog(string title)
         {
             Form dialog = null;
-            WaitUntil(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != Window && form.Text == title))) != null);
+            WaitUntil(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != Window && !Ended.Contains(form) && form.Text == title))) != null);
             var message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog);
             Window.BeginInvoke(new Action(() => dialog.DialogResult = DialogResult.OK));
-            WaitUntil(() => Ui(() => !Application.OpenForms.Cast<Form>().Contains(dialog)));
+            WaitUntil(() => Ui(() => !dialog.IsHandleCreated));
             return (string)message;
         }
 
         public void Dispose()
         {
-            // A close that comes while a message box's loop is ending can be lost: ask again until the window ends.
-            var deadline = DateTime.UtcNow + Timeout;
-            while (!_ended.IsSet)
+            if (!_ended.IsSet && Window.IsHandleCreated)
             {
-                Assert.True(DateTime.UtcNow < deadline, "the window did not close");
-                if (Window.IsHandleCreated)
-                {
-                    Window.BeginInvoke(new Action(Window.Close));
-                }
-                _ended.Wait(TimeSpan.FromSeconds(2));
+                Window.BeginInvoke(new Action(Window.Close));
             }
+            if (!_ended.Wait(Timeout))
+            {
+                End();
+                Assert.Fail("the window did not close");
+            }
+        }
+
+        /// <summary>
+        /// Ends a window that does not end by itself, so that the tests after it get the UI thread and the port: stops
+        /// its web socket server, asks the UI thread to leave its loops, aborts it if it does not answer, and leaves the
+        /// window's forms out of later searches. An abort is a last resort: Mono may raise it again in a later window.
+        /// </summary>
+        private void End()
+        {
+            if (Window != null)
+            {
+                ((IDisposable)typeof(MainWindow).GetField("_server", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Window))?.Dispose();
+            }
+            for (int tries = 0; _context != null && !_ended.IsSet && tries < 10; tries++)
+            {
+                _context.Post(_ =>
+                {
+                    if (_ended.IsSet)
+                    {
+                        return;
+                    }
+                    // A message box's loop is ended first, as Dialog() does, then the window's.
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && !Ended.Contains(form));
+                    if (box != null)
+                    {
+                        box.DialogResult = DialogResult.Cancel;
+                    }
+                    else
+                    {
+                        Application.ExitThread();
+                    }
+                }, null);
+                _ended.Wait(TimeSpan.FromSeconds(1));
+            }
+            if (!_ended.IsSet)
+            {
+                UiThread.Abort();
+                _ended.Wait(Timeout);
+            }
+            Ended.UnionWith(Application.OpenForms.Cast<Form>());
         }
     }
 
