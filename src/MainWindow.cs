@@ -150,11 +150,12 @@ namespace jalrotra
             _server = new WebSocketServer($"{WEB_SOCKET_PROTOCOL}://{WEB_SOCKET_HOST}:{WEB_SOCKET_PORT}");
             _server.RestartAfterListenError = true;
 
+            // The server raises these on its own threads: they run on the UI thread, which owns the controls.
             _server.Start(socket =>
             {
-                socket.OnOpen = () => HandleClientConnected(socket);
-                socket.OnClose = () => HandleClientDisconnected(socket);
-                socket.OnMessage = message => HandleClientMessage(socket, message);
+                socket.OnOpen = () => BeginInvoke(() => HandleClientConnected(socket));
+                socket.OnClose = () => BeginInvoke(() => HandleClientDisconnected(socket));
+                socket.OnMessage = message => BeginInvoke(() => HandleClientMessage(socket, message));
             });
         }
 

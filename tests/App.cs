@@ -51,6 +51,8 @@ namespace jalrotra.Tests
                 }
             }) { IsBackground = true };
             UiThread.SetApartmentState(ApartmentState.STA);
+            // As under a debugger: a control touched off its own thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             UiThread.Start();
             // Mono's unload of the tests' domain does not end a thread that End() aborted: the run would never finish.
             AppDomain.CurrentDomain.DomainUnload += (sender, e) => UiWork.CompleteAdding();
@@ -128,7 +130,8 @@ namespace jalrotra.Tests
         /// </summary>
         public T Ui<T>(Func<T> function)
         {
-            if (!Window.InvokeRequired)
+            // Not InvokeRequired: Mono answers false while it is still creating the window's handle.
+            if (Thread.CurrentThread == UiThread)
             {
                 return function();
             }

@@ -1,6 +1,6 @@
 // Stand-in for the Fleck web socket server package, which is not served here. It holds only the members that
-// the program calls and hands the protocol on to websocket-sharp (WebSocketSharp-netstandard). Callbacks are
-// raised on the synchronization context that Start was called on (the UI thread of a Windows Forms program).
+// the program calls and hands the protocol on to websocket-sharp (WebSocketSharp-netstandard). As in Fleck,
+// callbacks are raised on the server's own threads, not on the thread that called Start.
 using WebSocketSharp;
 using WebSocketSharp.Server;
 
@@ -24,7 +24,6 @@ namespace Fleck
     public class WebSocketServer : IDisposable
     {
         private readonly WebSocketSharp.Server.WebSocketServer _server;
-        private SynchronizationContext? _context;
 
         /// <summary>
         /// Kept for callers that set it; websocket-sharp's listener keeps accepting after a failed connection.
@@ -42,10 +41,9 @@ namespace Fleck
         /// </summary>
         public void Start(Action<IWebSocketConnection> config)
         {
-            _context = SynchronizationContext.Current;
             _server.AddWebSocketService<Behavior>("/", behavior =>
             {
-                behavior.Connection = new Connection(behavior, this);
+                behavior.Connection = new Connection(behavior);
                 config(behavior.Connection);
             });
             _server.Start();
@@ -62,49 +60,42 @@ namespace Fleck
             }
         }
 
-        private void Raise(Action callback)
-        {
-            if (_context == null)
-            {
-                callback();
-            }
-            else
-            {
-                _context.Post(_ => callback(), null);
-            }
-        }
-
         private class Connection : IWebSocketConnection
         {
             private readonly Behavior _behavior;
-            private readonly WebSocketServer _server;
 
             public Action OnOpen { get; set; } = () => { };
             public Action OnClose { get; set; } = () => { };
             public Action<string> OnMessage { get; set; } = message => { };
 
-            public Connection(Behavior behavior, WebSocketServer server)
+            public Connection(Behavior behavior)
             {
                 _behavior = behavior;
-                _server = server;
             }
 
-            public void Send(string message) => _behavior.Context.WebSocket.Send(message);
+            /// <summary>
+            /// As in Fleck, a message sent while the connection closes, or after, is dropped.
+            /// </summary>
+            public void Send(string message)
+            {
+                if (_behavior.Context.WebSocket.ReadyState == WebSocketState.Open)
+                {
+                    _behavior.Context.WebSocket.Send(message);
+                }
+            }
 
             public void Close() => _behavior.Context.WebSocket.CloseAsync();
-
-            internal void Raise(Action callback) => _server.Raise(callback);
         }
 
         private class Behavior : WebSocketBehavior
         {
             internal Connection Connection;
 
-            protected override void OnOpen() => Connection.Raise(() => Connection.OnOpen());
+            protected override void OnOpen() => Connection.OnOpen();
 
-            protected override void OnClose(CloseEventArgs e) => Connection.Raise(() => Connection.OnClose());
+            protected override void OnClose(CloseEventArgs e) => Connection.OnClose();
 
-            protected override void OnMessage(MessageEventArgs e) => Connection.Raise(() => Connection.OnMessage(e.Data));
+            protected override void OnMessage(MessageEventArgs e) => Connection.OnMessage(e.Data);
         }
     }
 }
