@@ -606,6 +606,7 @@ namespace jalrotra
             if (!continueScanningToolStripMenuItem.Checked)
             {
                 _scannedPages.Clear();
+                ClearPreviewImages();
             }
 
             if (_twainSession.State < TWAIN_DSM_READY_STATE)

@@ -166,8 +166,10 @@ namespace jalrotra.Tests
                 App.WaitUntil(() => PageLabel(app) == "Current Page: 1/6");
 
                 app.Ui(() => app.Get<ToolStripMenuItem>("continueScanningToolStripMenuItem").Checked = false);
+                LoadScanner(new Size(120, 80));
                 InsertScan(app);
-                App.WaitUntil(() => PageLabel(app).EndsWith("/3"));
+                App.WaitUntil(() => PageLabel(app) == "Current Page: 1/1");
+                Assert.Equal(new Size(120, 80), Preview(app));
             }
         }
 
