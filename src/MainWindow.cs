@@ -443,6 +443,9 @@ namespace jalrotra
         /// </summary>
         private void ProcessScannedPages()
         {
+            // Insert into the document as received, so that sending again doesn't insert the same scans twice
+            _originalSyncfusionPdf.Dispose();
+            _originalSyncfusionPdf = new PdfLoadedDocument(_webSocketData.PdfBytes);
             var allOriginalPages = _originalSyncfusionPdf.Pages.Cast<PdfPageBase>();
             double averageWidth = allOriginalPages.Average(page => page.Size.Width);
             double averageHeight = allOriginalPages.Average(page => page.Size.Height);

@@ -130,6 +130,10 @@ namespace jalrotra.Tests
                 App.WaitUntil(() => Preview(app) == new Size(300, 200));
                 using var document = SendBack(app, client);
                 Assert.Equal([new(595, 842), new(300, 200), ScanSizes[1], ScanSizes[2], new(595, 842)], Enumerable.Range(0, 5).Select(i => PageSize(document, i)));
+
+                // Sending again inserts the same scans into the document as received, not into the one sent
+                using var again = SendBack(app, client);
+                Assert.Equal(Enumerable.Range(0, 5).Select(i => PageSize(document, i)), Enumerable.Range(0, again.PageCount).Select(i => PageSize(again, i)));
             }
         }
 
