@@ -60,7 +60,7 @@ namespace jalrotra
 
             // Add build number after "Version:" section of version number label.
             string? productVersion = Application.ProductVersion;
-            versionNumberLabel.Text += " " + productVersion?.Substring(0, productVersion.IndexOf('+'));
+            versionNumberLabel.Text += " " + productVersion?.Split('+')[0];
 
             InitializeScrollBarLabels();
             InitializeComboBoxes();
