@@ -266,6 +266,7 @@ namespace jalrotra
             }
 
             _webSocketData = validationResult!.PdfData;
+            _originalSyncfusionPdf?.Dispose();
             _originalSyncfusionPdf = new PdfLoadedDocument(_webSocketData.PdfBytes);
 
             if (_webSocketData.AutomaticOperation == null)
@@ -999,6 +1000,11 @@ namespace jalrotra
         /// </summary>
         private void UpdateAfterImage(MagickImage newImage)
         {
+            // After a saved result, Before shows this same bitmap
+            if (previewAfterPictureBox.Image != previewBeforePictureBox.Image)
+            {
+                previewAfterPictureBox.Image?.Dispose();
+            }
             previewAfterPictureBox.Image = newImage.ToBitmap();
             previewAfterPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
         }
