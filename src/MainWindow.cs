@@ -59,8 +59,7 @@ namespace jalrotra
             bottomStatusStrip.Padding = new(bottomStatusStrip.Padding.Left, bottomStatusStrip.Padding.Top, bottomStatusStrip.Padding.Left, bottomStatusStrip.Padding.Bottom);
 
             // Add build number after "Version:" section of version number label.
-            string? productVersion = Application.ProductVersion;
-            versionNumberLabel.Text += " " + productVersion?.Split('+')[0];
+            versionNumberLabel.Text += " " + Application.ProductVersion?.Split('+')[0];
 
             InitializeScrollBarLabels();
             InitializeComboBoxes();
@@ -265,7 +264,7 @@ namespace jalrotra
                 return;
             }
 
-            _webSocketData = validationResult!.PdfData;
+            _webSocketData = validationResult.PdfData;
             _originalSyncfusionPdf?.Dispose();
             _originalSyncfusionPdf = new PdfLoadedDocument(_webSocketData.PdfBytes);
 
@@ -306,7 +305,7 @@ namespace jalrotra
             }
 
             string pdfBase64 = dataObject.Value<string>("pdfBase64")!;
-            int pageIndex = dataObject.Value<int>("pageIndex")!;
+            int pageIndex = dataObject.Value<int>("pageIndex");
             string operationMode = dataObject.Value<string>("operationMode")!;
             string? automaticOperation = dataObject.Value<string>("automaticOperation");
 
@@ -691,7 +690,7 @@ namespace jalrotra
             // Get image from file path
             if (!string.IsNullOrEmpty(e.FileDataPath))
             {
-                using (var image = System.Drawing.Image.FromFile(e.FileDataPath))
+                using (var image = Image.FromFile(e.FileDataPath))
                 {
                     // A 32-bit copy: Mono's libgdiplus crashes rotating a shown 24-bit image
                     _scannedPages.Add(new ScannedPage(new Bitmap(image), 0));
