@@ -1219,17 +1219,17 @@ namespace jalrotra
         private static string FormatKernelString(int[,] kernel, int size, int center)
         {
             var kernelStr = "";
-            for (int x = 0; x < size; x++)
+            for (int y = 0; y < size; y++)
             {
-                for (int y = 0; y < size; y++)
+                for (int x = 0; x < size; x++)
                 {
-                    kernelStr += kernel[x, y];
-                    if (y < size - 1)
+                    kernelStr += kernel[y, x];
+                    if (x < size - 1)
                     {
                         kernelStr += ',';
                     }
                 }
-                if (x < size - 1)
+                if (y < size - 1)
                 {
                     kernelStr += ' ';
                 }
