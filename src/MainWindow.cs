@@ -96,9 +96,9 @@ namespace jalrotra
         /// </summary>
         private void InitializeComboBoxes()
         {
-            shearTypeComboBox.SelectedIndex = 0;
-            erodeDirectionComboBox.SelectedIndex = 0;
-            dilateDirectionComboBox.SelectedIndex = 0;
+            shearTypeComboBox.SelectedIndex = (int)ShearType.VERTICAL;
+            erodeDirectionComboBox.SelectedIndex = (int)EnhancementDirection.ALL;
+            dilateDirectionComboBox.SelectedIndex = (int)EnhancementDirection.ALL;
         }
 
         /// <summary>
